@@ -355,6 +355,12 @@ namespace GUI
         /// </summary>
         static BYToggleButton()
         {
+            // The top images have no default: a button shows one only when it sets its own.
+            ImageOnNormalTopProperty = DependencyProperty.Register("ImageOnNormalTop", typeof(ImageSource), typeof(BYToggleButton));
+            ImageOnFocusedTopProperty = DependencyProperty.Register("ImageOnFocusedTop", typeof(ImageSource), typeof(BYToggleButton));
+            ImageOnPressedTopProperty = DependencyProperty.Register("ImageOnPressedTop", typeof(ImageSource), typeof(BYToggleButton));
+            ImageOnDisbaleTopProperty = DependencyProperty.Register("ImageOnDisbaleTop", typeof(ImageSource), typeof(BYToggleButton));
+
             // The colours are parsed from ARGB hex strings. The leading FF is full opacity, so
             // #FFF0F0F0 is opaque light grey (240,240,240).
             var converter = new System.Windows.Media.BrushConverter();
