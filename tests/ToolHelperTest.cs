@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GUI.ENUM;
+using GUI.Tool;
+using GUIControll;
+using Xunit;
+
+namespace GUI.Tests
+{
+    /// <summary>
+    /// The settings files are read from the working directory, so each test that needs one runs in
+    /// a folder of its own (the tests of one class run one after another).
+    /// </summary>
+    public class ToolHelperTest : IDisposable
+    {
+        private readonly ToolHelper tools = new ToolHelper();
+        private readonly string strOldDirectory = Environment.CurrentDirectory;
+        private readonly string strTempDirectory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public ToolHelperTest()
+        {
+            Directory.CreateDirectory(strTempDirectory);
+            Environment.CurrentDirectory = strTempDirectory;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = strOldDirectory;
+            Directory.Delete(strTempDirectory, true);
+        }
+
+        [Theory]
+        [InlineData("1.0.2.15", "1.0.3.0", VerCompareResult.UPDATE_GRADE)]
+        [InlineData("1.0.10", "1.0.9", VerCompareResult.DOWN_GRADE)]
+        [InlineData("1.02", "1.2", VerCompareResult.SAME_VERSION)]
+        [InlineData(" ", "1.0", VerCompareResult.CURRENT_DEVICE_VERSION_EMPTY)]
+        [InlineData("1.0", "1.0a", VerCompareResult.CONTAINS_NON_NUMBERIC_CHARACTERS)]
+        [InlineData("1.0", "1.0.1", VerCompareResult.FROMAT_ERROR)]
+        [InlineData("1..0", "1.0.0", VerCompareResult.FROMAT_ERROR)]
+        [InlineData("1", "", VerCompareResult.FROMAT_ERROR)]
+        [InlineData("1.0", "1.99999999999", VerCompareResult.EXCEPTION_ERROR)]
+        public void CompareVersionGivesEachOutcome(string strCurrent, string strUpdate, VerCompareResult eExpected)
+        {
+            Assert.Equal(eExpected, tools.CompareVersion(strCurrent, strUpdate));
+        }
+
+        [Fact]
+        public void GetWebUrlTakesTheFirstOfTypeAndCultureElseTheDefault()
+        {
+            List<WebUrl> urlList = new List<WebUrl> {
+                new WebUrl { eType = WebUrlType.WEB_MAIL_TO, strCulture = "en-US", strUrl = "mailto:a@example.com" },
+                new WebUrl { eType = WebUrlType.WEB_WARRANTY_INFO, strCulture = "de-DE", strUrl = "http://example.com/de" },
+                new WebUrl { eType = WebUrlType.WEB_WARRANTY_INFO, strCulture = "EN-us", strUrl = "http://example.com/en" },
+                new WebUrl { eType = WebUrlType.WEB_WARRANTY_INFO, strCulture = "en-US", strUrl = "http://example.com/second" },
+            };
+
+            Assert.Equal("http://example.com/en", tools.GetWebUrl(WebUrlType.WEB_WARRANTY_INFO, urlList, "en-US", "none"));
+            Assert.Equal("none", tools.GetWebUrl(WebUrlType.WEB_MAIL_TO, urlList, "de-DE", "none"));
+        }
+
+        [Fact]
+        public void GetFWBurnTestInfoReadsBurnTestIniOnlyWhenItExists()
+        {
+            Assert.False(tools.GetFWBurnTestInfo().bExist);
+
+            File.WriteAllLines("BurnTest.ini", new[] { "DllName = Flash", "Times=3", "DelaySec=5", "WriteLog=True" });
+            ToolHelper.BurnTestInfo info = tools.GetFWBurnTestInfo();
+            Assert.True(info.bExist);
+            Assert.Equal("Flash", info.strDllName);
+            Assert.Equal(3, info.nTimes);
+            Assert.Equal(5, info.nDelaySec);
+            Assert.True(info.bWriteLog);
+        }
+
+        [Fact]
+        public void GetReleaseStringJoinsTheNotesAfterCurrentUpToNew()
+        {
+            Assert.Equal("", tools.GetReleaseString("1.0.3", "1.0.1"));
+
+            File.WriteAllLines("ReleaseNote.txt", new[] {
+                "[1.0.4]", "too new",
+                "[1.0.3]", "fix A", "fix B",
+                "[1.0.2]", "fix C",
+                "[1.0.1]", "current",
+            });
+            Assert.Equal("fix A" + Environment.NewLine + "fix B" + Environment.NewLine + "fix C",
+                tools.GetReleaseString("1.0.3", "1.0.1"));
+        }
+
+        [Fact]
+        public void bIsOnlyOneDeviceIsTrueForMoreThanOneDevice()
+        {
+            List<ToolHelper.DeviceInfo> devList = new List<ToolHelper.DeviceInfo>();
+            Assert.False(tools.bIsOnlyOneDevice(devList));
+            devList.Add(new ToolHelper.DeviceInfo());
+            Assert.False(tools.bIsOnlyOneDevice(devList));
+            devList.Add(new ToolHelper.DeviceInfo());
+            Assert.True(tools.bIsOnlyOneDevice(devList));
+        }
+    }
+}
