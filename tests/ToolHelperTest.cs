@@ -30,19 +30,18 @@ namespace GUI.Tests
             Directory.Delete(strTempDirectory, true);
         }
 
-        [Theory]
-        [InlineData("1.0.2.15", "1.0.3.0", VerCompareResult.UPDATE_GRADE)]
-        [InlineData("1.0.10", "1.0.9", VerCompareResult.DOWN_GRADE)]
-        [InlineData("1.02", "1.2", VerCompareResult.SAME_VERSION)]
-        [InlineData(" ", "1.0", VerCompareResult.CURRENT_DEVICE_VERSION_EMPTY)]
-        [InlineData("1.0", "1.0a", VerCompareResult.CONTAINS_NON_NUMBERIC_CHARACTERS)]
-        [InlineData("1.0", "1.0.1", VerCompareResult.FROMAT_ERROR)]
-        [InlineData("1..0", "1.0.0", VerCompareResult.FROMAT_ERROR)]
-        [InlineData("1", "", VerCompareResult.FROMAT_ERROR)]
-        [InlineData("1.0", "1.99999999999", VerCompareResult.EXCEPTION_ERROR)]
-        public void CompareVersionGivesEachOutcome(string strCurrent, string strUpdate, VerCompareResult eExpected)
+        [Fact]
+        public void CompareVersionGivesEachOutcome()
         {
-            Assert.Equal(eExpected, tools.CompareVersion(strCurrent, strUpdate));
+            Assert.Equal(VerCompareResult.UPDATE_GRADE, tools.CompareVersion("1.0.2.15", "1.0.3.0"));
+            Assert.Equal(VerCompareResult.DOWN_GRADE, tools.CompareVersion("1.0.10", "1.0.9"));
+            Assert.Equal(VerCompareResult.SAME_VERSION, tools.CompareVersion("1.02", "1.2"));
+            Assert.Equal(VerCompareResult.CURRENT_DEVICE_VERSION_EMPTY, tools.CompareVersion(" ", "1.0"));
+            Assert.Equal(VerCompareResult.CONTAINS_NON_NUMBERIC_CHARACTERS, tools.CompareVersion("1.0", "1.0a"));
+            Assert.Equal(VerCompareResult.FROMAT_ERROR, tools.CompareVersion("1.0", "1.0.1"));
+            Assert.Equal(VerCompareResult.FROMAT_ERROR, tools.CompareVersion("1..0", "1.0.0"));
+            Assert.Equal(VerCompareResult.FROMAT_ERROR, tools.CompareVersion("1", ""));
+            Assert.Equal(VerCompareResult.EXCEPTION_ERROR, tools.CompareVersion("1.0", "1.99999999999"));
         }
 
         [Fact]
