@@ -14,7 +14,7 @@ namespace GUI.PAGE {
     /// Interaction logic for FinalResultPage.xaml
     /// </summary>
     public partial class FinalResultPage : Page {
-        private FinalResultViewModel ResultVN = new FinalResultViewModel();
+        private FinalResultViewModel ResultVM = new FinalResultViewModel();
 
         public FinalResultPage() {
             InitializeComponent();
@@ -24,7 +24,7 @@ namespace GUI.PAGE {
             // The view model is filled before it becomes the DataContext, so the bindings see the
             // final values on their first read.
             ChangeGUI();
-            this.DataContext = ResultVN;
+            this.DataContext = ResultVM;
         }
 
         private void OnNextClick(object sender, RoutedEventArgs e) {
@@ -35,7 +35,7 @@ namespace GUI.PAGE {
         private bool ChangeGUI() {
             // The failure panel stays hidden unless the result is BURN_IN_FAIL. It is shown
             // through the FORWARD converter.
-            ResultVN.bIsBurnInFail = false;
+            ResultVM.bIsBurnInFail = false;
 
             string strErrorCode04 = Singleton.Tools.GetWebUrl(WebUrlType.WEB_WARRANTY_INFO, Singleton.WebList, Singleton.strCulture, "");
             string strSupportMail = Singleton.Tools.GetWebUrl(WebUrlType.WEB_MAIL_TO, Singleton.WebList, Singleton.strCulture, "");
@@ -44,10 +44,10 @@ namespace GUI.PAGE {
             // constructor ignores that return value.
             switch(Singleton.eBurnInResult) {
                 case BurnInResult.BURN_IN_FAIL:
-                    ResultVN.bIsBurnInFail = true;
-                    ResultVN.strTitle = TryFindResource("LAB_FAIL_TITLE") as string;
-                    ResultVN.strIcon = Singleton.Tools.GetIconPath(IconType.ICON_UPDATE_FAIL);
-                    ResultVN.strMainDescription = TryFindResource("LAB_FAIL_DES01") as string;
+                    ResultVM.bIsBurnInFail = true;
+                    ResultVM.strTitle = TryFindResource("LAB_FAIL_TITLE") as string;
+                    ResultVM.strIcon = Singleton.Tools.GetIconPath(IconType.ICON_UPDATE_FAIL);
+                    ResultVM.strMainDescription = TryFindResource("LAB_FAIL_DES01") as string;
                     // Each failure line becomes a link: the first to the warranty page and the
                     // second to the support mail address, both looked up for the current culture.
                     Singleton.Tools.ChangeHyperLinkColor(ref FailText01, TryFindResource("LAB_FAIL_DES02") as string, strErrorCode04);
@@ -55,12 +55,12 @@ namespace GUI.PAGE {
 
                     break;
                 case BurnInResult.BURN_IN_SUCCESS:
-                    ResultVN.bIsBurnInFail = false;
+                    ResultVM.bIsBurnInFail = false;
                     // The title resource must exist, because string.Format throws on a null
                     // format. {0} receives the new firmware version.
-                    ResultVN.strTitle = string.Format((TryFindResource("LAB_SUCCESS_TITLE") as string), Singleton.strUpdateDeviceVersion);
-                    ResultVN.strIcon = Singleton.Tools.GetIconPath(IconType.ICON_UPDATE_COMPLETE);
-                    ResultVN.strMainDescription = TryFindResource("LAB_SUCCESS_DES") as string;
+                    ResultVM.strTitle = string.Format((TryFindResource("LAB_SUCCESS_TITLE") as string), Singleton.strUpdateDeviceVersion);
+                    ResultVM.strIcon = Singleton.Tools.GetIconPath(IconType.ICON_UPDATE_COMPLETE);
+                    ResultVM.strMainDescription = TryFindResource("LAB_SUCCESS_DES") as string;
                     break;
                 default:
                     return false;
