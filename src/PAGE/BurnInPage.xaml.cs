@@ -138,7 +138,7 @@ namespace GUI.PAGE {
                 // Manual mode shows the result page. Auto mode closes the application whether the
                 // update passed or failed.
                 if(!Singleton.AutoModeInfo.bIsAutoMode) {
-                    this.UpdateLayoutByBurnInReult(bResult ? BurnInResult.BURN_IN_SUCCESS : BurnInResult.BURN_IN_FAIL);
+                    this.UpdateLayoutByBurnInResult(bResult ? BurnInResult.BURN_IN_SUCCESS : BurnInResult.BURN_IN_FAIL);
                 } else {
                     try {
                         // Shutdown must run on the UI thread, so this worker hands it to the
@@ -173,7 +173,7 @@ namespace GUI.PAGE {
         /// Success forces the bar to 100 even if the last report was lower. Failure leaves it where
         /// it stopped. The 1.5 s pause lets that final state be seen.
         /// </summary>
-        private void UpdateLayoutByBurnInReult(BurnInResult eResult) {
+        private void UpdateLayoutByBurnInResult(BurnInResult eResult) {
             //Force update process bar to 100% manually
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
