@@ -37,7 +37,7 @@ namespace GUI.PAGE {
             // through the FORWARD converter.
             ResultVM.bIsBurnInFail = false;
 
-            string strErrorCode04 = Singleton.Tools.GetWebUrl(WebUrlType.WEB_WARRANTY_INFO, Singleton.WebList, Singleton.strCulture, "");
+            string strWarrantyUrl = Singleton.Tools.GetWebUrl(WebUrlType.WEB_WARRANTY_INFO, Singleton.WebList, Singleton.strCulture, "");
             string strSupportMail = Singleton.Tools.GetWebUrl(WebUrlType.WEB_MAIL_TO, Singleton.WebList, Singleton.strCulture, "");
 
             // Any other result leaves the title, icon and text unset and returns false. The
@@ -50,7 +50,7 @@ namespace GUI.PAGE {
                     ResultVM.strMainDescription = TryFindResource("LAB_FAIL_DES01") as string;
                     // Each failure line becomes a link: the first to the warranty page and the
                     // second to the support mail address, both looked up for the current culture.
-                    Singleton.Tools.ChangeHyperLinkColor(ref FailText01, TryFindResource("LAB_FAIL_DES02") as string, strErrorCode04);
+                    Singleton.Tools.ChangeHyperLinkColor(ref FailText01, TryFindResource("LAB_FAIL_DES02") as string, strWarrantyUrl);
                     Singleton.Tools.ChangeHyperLinkColor(ref FailText02, TryFindResource("LAB_FAIL_DES03") as string, strSupportMail);
 
                     break;
