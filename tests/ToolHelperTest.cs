@@ -88,14 +88,14 @@ namespace GUI.Tests
         }
 
         [Fact]
-        public void bIsOnlyOneDeviceIsTrueForMoreThanOneDevice()
+        public void bIsMoreThanOneDeviceIsTrueFromTwoDevices()
         {
             List<ToolHelper.DeviceInfo> devList = new List<ToolHelper.DeviceInfo>();
-            Assert.False(tools.bIsOnlyOneDevice(devList));
+            Assert.False(tools.bIsMoreThanOneDevice(devList));
             devList.Add(new ToolHelper.DeviceInfo());
-            Assert.False(tools.bIsOnlyOneDevice(devList));
+            Assert.False(tools.bIsMoreThanOneDevice(devList));
             devList.Add(new ToolHelper.DeviceInfo());
-            Assert.True(tools.bIsOnlyOneDevice(devList));
+            Assert.True(tools.bIsMoreThanOneDevice(devList));
         }
     }
 }

@@ -226,7 +226,7 @@ namespace GUI.Tool
         /// True when more than one device is connected: only one may be updated at a time. None is
         /// left to the no-device page.
         /// </summary>
-        public bool bIsOnlyOneDevice(List<DeviceInfo> devList)
+        public bool bIsMoreThanOneDevice(List<DeviceInfo> devList)
         {
             return devList.Count > 1;
         }
