@@ -34,8 +34,8 @@ namespace GUI
             // Shutdown does not return out of this constructor. The rest of it still runs after
             // the warning is closed.
             if(Singleton.Tools.bIsMoreThanOneDevice(devList)) {
-                string strName = TryFindResource("LAB_ONLY_ONE_MSG") as string;
-                MessageBox.Show(strName ?? "", "", MessageBoxButton.OK, MessageBoxImage.Warning);
+                string strMessage = TryFindResource("LAB_ONLY_ONE_MSG") as string;
+                MessageBox.Show(strMessage ?? "", "", MessageBoxButton.OK, MessageBoxImage.Warning);
                 Application.Current.Shutdown();
             }
 
