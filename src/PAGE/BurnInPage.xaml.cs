@@ -25,10 +25,9 @@ namespace GUI.PAGE {
             CulturesHelper.RemoveNonDefaultCulture(Singleton.strCulture, this);
             UpdateLayout();
 
-            IGuiMethod guiMethod = Singleton.InterfaceObj;
             // Progress is reported from the update thread. UpdateProcessBar passes it to the
             // dispatcher before it touches the view model.
-            guiMethod.OnGetPersentEvent += new OnGetPersentHandler(this.UpdateProcessBar);
+            Singleton.InterfaceObj.OnGetPersentEvent += new OnGetPersentHandler(this.UpdateProcessBar);
 
             this.DataContext = BurnInVM;
         }
@@ -218,8 +217,7 @@ namespace GUI.PAGE {
         }
 
         private void OnUnloaded(object sender, RoutedEventArgs e) {
-            IGuiMethod guiMethod = Singleton.InterfaceObj;
-            guiMethod.OnGetPersentEvent -= new OnGetPersentHandler(this.UpdateProcessBar);
+            Singleton.InterfaceObj.OnGetPersentEvent -= new OnGetPersentHandler(this.UpdateProcessBar);
         }
     }
 }
