@@ -12,8 +12,7 @@ namespace GUI
         public bool StartApplication()
         {
             // A new window is created on every call; nothing here prevents opening several.
-            var m = new MainWindow();
-            m.Show();
+            new MainWindow().Show();
             return true;
         }
 
